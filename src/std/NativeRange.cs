@@ -1,0 +1,20 @@
+namespace std {
+	using System.Runtime.CompilerServices;
+	using System.Security.Permissions;
+	using Microsoft.VisualC;
+
+	/// <summary>
+	/// Native C++ type; copying must go through the native routine.
+	/// </summary>
+	[NativeCppClass]
+	[DebugInfoInPDB]
+	[MiscellaneousBits(64)]
+	internal struct NativeRange
+	{
+		[SpecialName]
+		public unsafe static void CopyFrom(NativeRange* target, NativeRange* source)
+		{
+			Module1.agq(target, source);
+		}
+	}
+}
