@@ -18,30 +18,21 @@ namespace NativeWrapper {
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsOcrInstalled()
 		{
-			bool flag = false;
 			// True when either engine is present; both probes always run because the operator is
 			// non-short-circuiting.
-			flag = (Module1.afb() | Module1.aem());
-			bool result = flag;
-			return result;
+			return Module1.afb() | Module1.aem();
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsIdrsInstalled()
 		{
-			bool flag = false;
-			flag = Module1.afb();
-			bool result = flag;
-			return result;
+			return Module1.afb();
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool IsBstInstalled()
 		{
-			bool flag = false;
-			flag = Module1.aem();
-			bool result = flag;
-			return result;
+			return Module1.aem();
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -59,8 +50,7 @@ namespace NativeWrapper {
 				flag = Module1.afm();
 			}
 			// False when neither engine is installed.
-			bool result = flag;
-			return result;
+			return flag;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
