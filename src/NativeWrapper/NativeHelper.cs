@@ -61,11 +61,11 @@ namespace NativeWrapper {
 		}
 
 		/// <summary>
-		/// Native resources are released only on explicit disposal; a false flag does nothing.
+		/// Native resources are released only on explicit disposal; when disposing is false, nothing is done.
 		/// </summary>
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool flag)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (flag)
+			if (disposing)
 			{
 				this.ReleaseResources();
 			}
